@@ -84,7 +84,7 @@ namespace CDiff
                     SetValue(this.DataGridView2, true, null);
 
                 //画像読み込み
-                string path = Application.StartupPath + @"\" + ERROR_ICON;
+                string path = Path.Combine(Application.StartupPath, ERROR_ICON);
 
                 // A missing icon is reported but does not stop startup. Header icons are then
                 // skipped because headerErrorIcon stays null.
