@@ -550,8 +550,8 @@ namespace CDiff
                 DataGridView2.Columns[DIFF_STATUS].DividerWidth = 2;
 
                 //文字コードを表示する
-                statusLabel1.Text = Resources.file1_char_code + enc1.BodyName;
-                statusLabel2.Text = Resources.file2_char_code + enc2.BodyName;
+                statusLabel1.Text = Resources.file1_char_code + enc1.WebName;
+                statusLabel2.Text = Resources.file2_char_code + enc2.WebName;
 
                 menuKeySearch.Enabled = true;
 
