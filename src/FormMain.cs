@@ -913,9 +913,10 @@ namespace CDiff
 
                         for (int col = 0; col < DataGridView1.Columns.Count; col++)
                         {
-                            // The same column index is used for the DataRowView and the grid
-                            // column, so both are expected to list columns in the same order.
-                            if (dvCsv1[row][col].ToString() != dvCsv2[row][col].ToString())
+                            // The grid lists the helper columns first, so the row is read by the
+                            // grid column's bound name, not by its index.
+                            string propName = DataGridView1.Columns[col].DataPropertyName;
+                            if (dvCsv1[row][propName].ToString() != dvCsv2[row][propName].ToString())
                             {
                                 string colName = DataGridView1.Columns[col].HeaderText;
                                 // The helper columns are left out of the header icon list but are
