@@ -8,9 +8,9 @@ namespace BrarovexSoftwareCore
     {
         public static void Err(string message, Exception ex)
         {
-            if (ex != null)
+            for (Exception e = ex; e != null; e = e.InnerException)
             {
-                message += Environment.NewLine + Environment.NewLine + ex.ToString();
+                message += Environment.NewLine + e.Message;
             }
             MessageBox.Show(message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
