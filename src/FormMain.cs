@@ -694,19 +694,22 @@ namespace CDiff
                     allRowData.Length = 0;
 
                     //ソートキー行を探して結果格納
+                    // Each cell is followed by a tab, so cells that only split the same text
+                    // differently do not join into the same row data or key.
                     foreach (string col in columnNames)
                     {
                         //全列の情報を取得
-                        allRowData.Append(dt.Rows[row][col].ToString());
+                        allRowData.Append(dt.Rows[row][col].ToString()).Append('\t');
 
                         if (orderbyKey.Contains(col))
                         {
-                            sortKey.Append(dt.Rows[row][col].ToString());
+                            sortKey.Append(dt.Rows[row][col].ToString()).Append('\t');
                         }
                     }
 
                     //ソートキー情報を格納
-                    dt.Rows[row][SORT_KEY] = sortKey.ToString();
+                    // The last tab is left out, so a single key column keeps the file's value.
+                    dt.Rows[row][SORT_KEY] = sortKey.ToString(0, sortKey.Length - 1);
 
                     //全行結合情報
                     dt.Rows[row][ALL_ROW_DATA] = allRowData.ToString();

@@ -13,17 +13,17 @@ namespace CDiff.Tests
         [Fact]
         public void ReadsTwoFilesAndMarksTheirDifferences() => FormDriver.Run(ui =>
         {
-            ui.Read(FormDriver.WriteFile("old.csv", "ID,名前,数量\r\n1,りんご,10\r\n2,みかん,20\r\n3,ぶどう,30\r\n", Encoding.GetEncoding("shift_jis")),
-                FormDriver.WriteFile("new.csv", "ID,名前,数量\r\n1,りんご,10\r\n2,みかん,25\r\n4,もも,40\r\n"),
+            ui.Read(FormDriver.WriteFile("old.csv", "ID,名前,数量\r\n1,りんご,10\r\n2,みかん,20\r\n3,ぶどう,30\r\n5,メロン1,0\r\n", Encoding.GetEncoding("shift_jis")),
+                FormDriver.WriteFile("new.csv", "ID,名前,数量\r\n1,りんご,10\r\n2,みかん,25\r\n4,もも,40\r\n5,メロン,10\r\n"),
                 FormDriver.Keys("ID"), FormDriver.Ok);
 
             Assert.Equal(new[] { "ソートキー選択: ", Done }, ui.Dialogs);
             var grid1 = ui.Find<DataGridView>("DataGridView1");
             var grid2 = ui.Find<DataGridView>("DataGridView2");
-            Assert.Equal(new[] { "", "差異有り", "差異有り", "該当行無し" }, FormDriver.Column(grid1, "比較結果"));
-            Assert.Equal(new[] { "", "差異有り", "該当行無し", "差異有り" }, FormDriver.Column(grid2, "比較結果"));
-            Assert.Equal(new[] { "1", "2", "3", "" }, FormDriver.Column(grid1, "ID"));
-            Assert.Equal(new[] { "1", "2", "", "4" }, FormDriver.Column(grid2, "ID"));
+            Assert.Equal(new[] { "", "差異有り", "差異有り", "該当行無し", "差異有り" }, FormDriver.Column(grid1, "比較結果"));
+            Assert.Equal(new[] { "", "差異有り", "該当行無し", "差異有り", "差異有り" }, FormDriver.Column(grid2, "比較結果"));
+            Assert.Equal(new[] { "1", "2", "3", "", "5" }, FormDriver.Column(grid1, "ID"));
+            Assert.Equal(new[] { "1", "2", "", "4", "5" }, FormDriver.Column(grid2, "ID"));
             Assert.Equal(Color.Pink, grid1["数量", 1].Style.BackColor);
             Assert.Equal(Color.Pink, grid2["数量", 1].Style.BackColor);
             Assert.NotEqual(Color.Pink, grid1["名前", 1].Style.BackColor);
@@ -36,13 +36,13 @@ namespace CDiff.Tests
         [Fact]
         public void PadsEachKeyToTheSameRowCountOnBothSides() => FormDriver.Run(ui =>
         {
-            ui.Read(FormDriver.WriteFile("dup1.csv", "区分,番号,値\nA,1,x\nA,1,x\nA,1,x\nB,1,y\n"),
-                FormDriver.WriteFile("dup2.csv", "区分,番号,値\nA,1,x\nB,1,y\nB,1,y\n"),
+            ui.Read(FormDriver.WriteFile("dup1.csv", "区分,番号,値\nA,1,x\nA,1,x\nA,1,x\nA,11,z\nB,1,y\n"),
+                FormDriver.WriteFile("dup2.csv", "区分,番号,値\nA,1,x\nA1,1,z\nB,1,y\nB,1,y\n"),
                 FormDriver.Keys("区分", "番号"), FormDriver.Ok);
 
-            Assert.Equal(new[] { "A1", "A1", "A1", "B1", "B1" }, FormDriver.Column(ui.Find<DataGridView>("DataGridView1"), "ソートキー"));
-            Assert.Equal(new[] { "", "差異有り", "差異有り", "", "該当行無し" }, FormDriver.Column(ui.Find<DataGridView>("DataGridView1"), "比較結果"));
-            Assert.Equal(new[] { "", "該当行無し", "該当行無し", "", "差異有り" }, FormDriver.Column(ui.Find<DataGridView>("DataGridView2"), "比較結果"));
+            Assert.Equal(new[] { "A\t1", "A\t1", "A\t1", "A\t11", "A1\t1", "B\t1", "B\t1" }, FormDriver.Column(ui.Find<DataGridView>("DataGridView1"), "ソートキー"));
+            Assert.Equal(new[] { "", "差異有り", "差異有り", "差異有り", "該当行無し", "", "該当行無し" }, FormDriver.Column(ui.Find<DataGridView>("DataGridView1"), "比較結果"));
+            Assert.Equal(new[] { "", "該当行無し", "該当行無し", "該当行無し", "差異有り", "", "差異有り" }, FormDriver.Column(ui.Find<DataGridView>("DataGridView2"), "比較結果"));
         });
 
         [Fact]
