@@ -233,8 +233,8 @@ namespace CDiff
             DataGridView2.Scroll -= new ScrollEventHandler(DataGridView2_Scroll);
             DataGridView1.ColumnWidthChanged -= new DataGridViewColumnEventHandler(DataGridView1_ColumnWidthChanged);
             DataGridView2.ColumnWidthChanged -= new DataGridViewColumnEventHandler(DataGridView2_ColumnWidthChanged);
-            DataGridView1.ColumnWidthChanged -= new DataGridViewColumnEventHandler(DataGridView1_ColumnWidthChanged);
-            DataGridView2.ColumnWidthChanged -= new DataGridViewColumnEventHandler(DataGridView2_ColumnWidthChanged);
+            DataGridView1.RowHeightChanged -= new DataGridViewRowEventHandler(DataGridView1_RowHeightChanged);
+            DataGridView2.RowHeightChanged -= new DataGridViewRowEventHandler(DataGridView2_RowHeightChanged);
             DataGridView1.CurrentCellChanged -= new EventHandler(DataGridView1_CurrentCellChanged);
             DataGridView2.CurrentCellChanged -= new EventHandler(DataGridView2_CurrentCellChanged);
 
