@@ -442,6 +442,7 @@ namespace CDiff
                 {
                     // Clearing beforeHeader forces the key list to be rebuilt on the next read.
                     beforeHeader = "";
+                    fss.Dispose();
                     return;
                 }
                 progressBar1.Show();
@@ -459,6 +460,7 @@ namespace CDiff
                 {
                     checkedListBox1.Items.Add(fss.checkedListBox1.Items[i].ToString(), fss.checkedListBox1.GetItemChecked(i));
                 }
+                fss.Dispose();
 
                 //ソートキーを取得する（チェックボックスにチェックを入れているもの）
                 if (checkedListBox1.CheckedItems.Count == 0)
