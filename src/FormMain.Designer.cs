@@ -302,7 +302,7 @@ namespace CDiff
             // 
             resources.ApplyResources(this.menuKeySearch, "menuKeySearch");
             this.menuKeySearch.Name = "menuKeySearch";
-            this.menuKeySearch.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.menuKeySearch.Click += new System.EventHandler(this.menuKeySearch_Click);
             // 
             // ヘルプToolStripMenuItem
             // 

@@ -1306,7 +1306,7 @@ namespace CDiff
         }
 
         FormSearch frmSearch;
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void menuKeySearch_Click(object sender, EventArgs e)
         {
             // Each click opens a new search window, and only the latest one follows minimise and
             // restore.
