@@ -786,17 +786,17 @@ namespace CDiff
 
                 // Counts the rows for this key in each table. Single quotes are doubled so a key
                 // such as O'Neil stays a valid string literal in the Select filter.
-                DataRow[] dr1 = dtCsv2.Select(SORT_KEY + " = '" + key.Replace("'", "''") + "' ");
+                DataRow[] dr2 = dtCsv2.Select(SORT_KEY + " = '" + key.Replace("'", "''") + "' ");
 
-                DataRow[] dr2 = dtCsv1.Select(SORT_KEY + " = '" + key.Replace("'", "''") + "' ");
+                DataRow[] dr1 = dtCsv1.Select(SORT_KEY + " = '" + key.Replace("'", "''") + "' ");
 
-                if (dr2.Length != dr1.Length)
+                if (dr1.Length != dr2.Length)
                 {//行数が異なる場合は行をデータテーブルに追加する
                     // Adds placeholder rows to table 2 until its count for the key matches table
                     // 1. For example, a key found 3 times in file 1 and once in file 2 gets 2
                     // placeholders. When table 2 already has more rows, the difference is negative
                     // and the loop does not run.
-                    for (int add = 0; add < dr2.Length - dr1.Length; add++)
+                    for (int add = 0; add < dr1.Length - dr2.Length; add++)
                     {
                         DataRow newRow = dtCsv2.NewRow();
                         newRow.BeginEdit();
