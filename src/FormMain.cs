@@ -890,7 +890,7 @@ namespace CDiff
                 Color diffColor = Color.FromArgb(255, 255, 128);
 
                 //DataGridViewの背景色
-                Color cellBackColorDiff = Color.Pink; ;
+                Color cellBackColorDiff = Color.Pink;
 
                 // Rows are compared by position in the two sorted views. GetNotExistsRecord pads
                 // both tables so that each key has the same row count on both sides, which is what
